@@ -1,0 +1,7 @@
+namespace WpfBlePerTesterApp.CommonClasses
+{
+    public class interfaceBRTMMUIEnableConverter : interfaceDTMUIEnableConverter
+    {
+  
+    }
+}

@@ -1,0 +1,11 @@
+namespace WpfBlePerTesterApp
+{
+    enum Connect_State
+    {
+        PAGE,
+        CONNECT,
+        DISCONNECT,
+        ABORT,
+        END
+    }
+}

@@ -1,0 +1,9 @@
+namespace WpfBlePerTesterApp
+{
+    enum DIALOG_SHOW_TYPE
+    {
+        NONE,
+        OPACITY,
+        SCALE
+    }
+}

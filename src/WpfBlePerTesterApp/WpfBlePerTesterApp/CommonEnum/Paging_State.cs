@@ -1,0 +1,13 @@
+namespace WpfBlePerTesterApp
+{
+    enum Paging_State
+    {
+        START,
+        STOP,
+        SELECT,
+        CONFIRM,
+        PAGEREADY,
+        ERROR,
+        END
+    }
+}

@@ -1,0 +1,12 @@
+namespace WpfBlePerTesterApp
+{
+    enum RXQ_State
+    {
+        NONE,
+		SBY,
+		INQ,
+		PAG,
+		CONN,
+		RXQ,
+    }
+}
