@@ -47,6 +47,7 @@ namespace WpfBlePerTesterApp
 
 
         private bool connectToCBT32 = false;
+        private bool wired2bredr; //determine if user already wired to tester
 
         private int inquiryConnectCount = 0;
         private int fetchBERCount = 0;
@@ -65,7 +66,7 @@ namespace WpfBlePerTesterApp
         private Inquiry_State inquiryState = Inquiry_State.END;
         private Paging_State pagingState = Paging_State.END;
         private Connect_State connectState = Connect_State.END;
-        private SLAVE_TEST_MODE testMode = SLAVE_TEST_MODE.MODE_SIMPLEX;
+        private SLAVE_TEST_MODE testMode = SLAVE_TEST_MODE.LBT;
         private CBT32SystemError CBT32SystemError = new CBT32SystemError();
 
         private BackgroundWorker BREDR_PER_Test_Command_Sequences = null;
@@ -101,6 +102,7 @@ namespace WpfBlePerTesterApp
         public BREDRTestMode()
         {
             InitializeComponent();
+            wired2bredr = false;
 
             parent = (MainWindow)(Application.Current.MainWindow);
 

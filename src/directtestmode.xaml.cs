@@ -43,6 +43,7 @@ namespace WpfBlePerTesterApp
         private bool isUIUpdated = false;
         private bool isCBT32Busy;
         private bool connectToCBT32;
+        private bool wired2test; //determine if user already wired to tester
 
         List<CBT32Function> CBT32FunctionGroups = new List<CBT32Function>();
 
@@ -62,6 +63,7 @@ namespace WpfBlePerTesterApp
         public DirectTestMode()
         {
             InitializeComponent();
+            wired2test = false;
 
             parent = (MainWindow)Application.Current.MainWindow;
 
@@ -708,7 +710,7 @@ namespace WpfBlePerTesterApp
         private void parseRXQPacketsStatus(string status)
         {
             string[] delimiters = { ",", };
-            string[] splitedStrings = status.Replace('\r', ' ').Replace('\n', ' ').Split(delimiters);
+            string[] splitedStrings = status.Replace('\r', ' ').Replace('\n', ' ').Split(delimiters, System.StringSplitOptions.None);
 
             if (splitedStrings[0].Equals("RUN"))
             {

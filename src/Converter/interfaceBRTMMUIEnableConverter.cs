@@ -1,6 +1,6 @@
 namespace WpfBlePerTesterApp.CommonClasses
 {
-    public class interfaceBRTMMUIEnableConverter : interfaceDTMUIEnableConverter
+    public class interfaceBRTMMUIEnableConverter : interfaceEnableConverter
     {
   
     }

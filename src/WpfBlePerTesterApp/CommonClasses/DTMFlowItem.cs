@@ -72,7 +72,7 @@ namespace WpfBlePerTesterApp.CommonClasses
             else
                 this.issuer = "TESTER";
 
-            if (dir == MESSAGE_DIRECTION.SENDING)
+            if (dir == MESSAGE_DIRECTION.INITIATING)
                 this.direction = "Tx ->";
             else if (dir == MESSAGE_DIRECTION.RESPONDING)
                 this.direction = "Rx <-";

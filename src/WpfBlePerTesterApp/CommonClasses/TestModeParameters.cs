@@ -1,7 +1,5 @@
 using System;
-using CBTCommand;
-using CGC.Pei.PeiCommands;
-using CGC.Pei.CommonClasses;
+using IXRITOR.Solrenex.CommonClasses;
 
 namespace WpfBlePerTesterApp.CommonClasses
 {

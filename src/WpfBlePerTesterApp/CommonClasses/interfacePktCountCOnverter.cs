@@ -3,7 +3,6 @@ using System.Windows.Data;
 using System.Windows;
 using System.Windows.Controls;
 using System.Globalization;
-using CBTCommand;
 
 namespace WpfBlePerTesterApp.CommonClasses
 {
