@@ -38,7 +38,7 @@ namespace WpfBlePerTesterApp
 
         private void Application_Startup(object sender, StartupEventArgs e)
         {
-            if (System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length > 2)
+            if (System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length > 1)
             {
                 myCustomDialog myCustomMessageBox = new myCustomDialog(null, null);
                 myCustomMessageBox.enableSolidSeparator();

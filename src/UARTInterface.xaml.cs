@@ -345,12 +345,12 @@ namespace WpfBlePerTesterApp
 
         private void TesterPortOpen_Click(object sender, RoutedEventArgs e)
         {
-
+            TesterConnect_Click(sender, e);
         }
 
         private void DUTPortOpen_Click(object sender, RoutedEventArgs e)
         {
-
+            DUTConnect_Click(sender, e);
         }
 
 
