@@ -44,6 +44,8 @@ namespace WpfBlePerTesterApp
         private bool isCBT32Busy;
         private bool connectToCBT32;
         private bool wired2test; //determine if user already wired to tester
+        private bool isReportDisplayOn = true; //the open sequence turns the remote display on
+        private bool isDisplayFilterOn = false;
 
         List<CBT32Function> CBT32FunctionGroups = new List<CBT32Function>();
 
@@ -88,6 +90,7 @@ namespace WpfBlePerTesterApp
             lastExecutedCommand = CBT32_SCPI_ID.NONE;
 
             OpenPort.Content = Properties.Resources.OpenPortButtton_Open;
+            DisplayFilterBt.Content = Properties.Resources.DisplayFilterRes;
 
             timer = new System.Windows.Threading.DispatcherTimer();
             timer.Interval = new TimeSpan(0, 0, 0, 0, 1000);
@@ -1011,6 +1014,7 @@ namespace WpfBlePerTesterApp
         private void clearFlowBt_Click(object sender, RoutedEventArgs e)
         {
             Flow.Text = "";
+            FlowListboxContent.Clear();
         }
 
 
@@ -1117,10 +1121,32 @@ namespace WpfBlePerTesterApp
 
         private void ReportDisplayBt_Click(object sender, RoutedEventArgs e)
         {
+            if ((portSetup.isTesterOpen == true) && (isCBT32WorkerBusy(true) == false))
+            {
+                isReportDisplayOn = !isReportDisplayOn;
+
+                perCommandList.Clear();
+                CBT32_COMMAND cfgCmd = new CBT32_COMMAND(isReportDisplayOn ? CBT32_SCPI_ID.REMOTE_DISPLAY_ON_REQ : CBT32_SCPI_ID.REMOTE_DISPLAY_OFF_REQ, "", "", "");
+                perCommandList.Add(cfgCmd);
+                ReportDisplayBt.Content = isReportDisplayOn ? Properties.Resources.ReportDisplayOff : Properties.Resources.ReportDisplayOn;
+
+                BLE_PER_Test_Command_Sequences.RunWorkerAsync(this);
+            }
         }
 
         private void DisplayFilterBt_Click(object sender, RoutedEventArgs e)
         {
+            if ((portSetup.isTesterOpen == true) && (isCBT32WorkerBusy(true) == false))
+            {
+                isDisplayFilterOn = !isDisplayFilterOn;
+
+                perCommandList.Clear();
+                CBT32_COMMAND cfgCmd = new CBT32_COMMAND(isDisplayFilterOn ? CBT32_SCPI_ID.DISP_FILTER_ON_REQ : CBT32_SCPI_ID.DISP_FILTER_OFF_REQ, "", "", "");
+                perCommandList.Add(cfgCmd);
+                DisplayFilterBt.Content = isDisplayFilterOn ? Properties.Resources.DisplayFilterAll : Properties.Resources.DisplayFilterRes;
+
+                BLE_PER_Test_Command_Sequences.RunWorkerAsync(this);
+            }
         }
 
         private void OpenPort_Click(object sender, RoutedEventArgs e)
@@ -1144,6 +1170,8 @@ namespace WpfBlePerTesterApp
 
                     OpenPort.Content = Properties.Resources.ClosePortButton_Close;
                     portSetup.isTesterOpen = true;
+                    isReportDisplayOn = true;
+                    ReportDisplayBt.Content = Properties.Resources.ReportDisplayOff;
 
                     createCBT32InfoCommandList();
                     this.BLE_PER_Test_Command_Sequences.RunWorkerAsync(this);
@@ -1436,6 +1464,14 @@ namespace WpfBlePerTesterApp
             if (((TextBox)sender).Text.Length != 12)
             {
                 MessageBox.Show("Length of Adv. Address must be 12", Properties.Resources.AppName, MessageBoxButton.OK, MessageBoxImage.Warning);
+            }
+            else if ((portSetup.isTesterOpen == true) && (isCBT32WorkerBusy(false) == false))
+            {
+                perCommandList.Clear();
+                CBT32_COMMAND cfgCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_RXQ_RQG_ADAD_REQ, ((TextBox)sender).Text, "", "");
+                perCommandList.Add(cfgCmd);
+
+                BLE_PER_Test_Command_Sequences.RunWorkerAsync(this);
             }
         }
 
