@@ -1683,7 +1683,11 @@ namespace WpfBlePerTesterApp
             };
             if (isCBT32WorkerBusy(false)) return;
             Slider slider = (Slider)sender;
+            PerCommandList.Clear();
+            CBT32_COMMAND perCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_MSIG_TXL_REQ, Tp.BR_Master_Tx_Level.ToString(), "", "");
+            PerCommandList.Add(perCmd);
 
+            this.BREDR_GENERIC_Command_Execution.RunWorkerAsync(this);
         }
 
         private void BRMasterInquiryLengthSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -1694,7 +1698,11 @@ namespace WpfBlePerTesterApp
             };
             if (isCBT32WorkerBusy(false)) return;
             Slider slider = (Slider)sender;
+            PerCommandList.Clear();
+            CBT32_COMMAND perCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_MSIG_INQ_ILEN_REQ, Tp.BR_Master_Inquiry_Length.ToString(), "", "");
+            PerCommandList.Add(perCmd);
 
+            this.BREDR_GENERIC_Command_Execution.RunWorkerAsync(this);
         }
 
         private void BRMasterResponsesSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -1705,6 +1713,11 @@ namespace WpfBlePerTesterApp
             };
             if (isCBT32WorkerBusy(false)) return;
             Slider slider = (Slider)sender;
+            PerCommandList.Clear();
+            CBT32_COMMAND perCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_MSIG_INQ_NOR_REQ, Tp.BR_Master_Responses.ToString(), "", "");
+            PerCommandList.Add(perCmd);
+
+            this.BREDR_GENERIC_Command_Execution.RunWorkerAsync(this);
         }
 
         private void BRMasterSupervisionSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -1715,6 +1728,11 @@ namespace WpfBlePerTesterApp
             };
             if (isCBT32WorkerBusy(false)) return;
             Slider slider = (Slider)sender;
+            PerCommandList.Clear();
+            CBT32_COMMAND perCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_MSIG_SVT_REQ, Tp.BR_Master_Supervision_Time.ToString(), "", "");
+            PerCommandList.Add(perCmd);
+
+            this.BREDR_GENERIC_Command_Execution.RunWorkerAsync(this);
         }
 
         private void BRSlaveTxFrequencySlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)

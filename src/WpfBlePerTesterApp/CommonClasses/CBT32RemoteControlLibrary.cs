@@ -167,6 +167,8 @@ namespace WpfBlePerTesterApp.CommonClasses
                 case CBT32_SCPI_ID.CONF_SIGN_PTAR_REQ:
                 case CBT32_SCPI_ID.CONF_MSIG_TXL_REQ:
                 case CBT32_SCPI_ID.CONF_MSIG_SVT_REQ:
+                case CBT32_SCPI_ID.CONF_MSIG_INQ_ILEN_REQ:
+                case CBT32_SCPI_ID.CONF_MSIG_INQ_NOR_REQ:
                 case CBT32_SCPI_ID.DEF_MSIG_REQ:
                 case CBT32_SCPI_ID.CONF_SSIG_TMOD_TMTY_REQ:
                 case CBT32_SCPI_ID.CONF_SSIG_TMODE_FREQ_UNIT_REQ:
