@@ -20,7 +20,8 @@ namespace WpfBlePerTesterApp
 
         private void about_Click(object sender, RoutedEventArgs e)
         {
-            
+            if (NavigationService.CanGoBack)
+                NavigationService.GoBack();
         }
 
         private void page_Unloaded(object sender, RoutedEventArgs e)

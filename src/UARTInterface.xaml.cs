@@ -167,6 +167,16 @@ namespace WpfBlePerTesterApp
         {
             //init serial port
             updatePortComboBox(portSetup.TesterPort,portSetup.DUTPort);
+            comboTesterBaud.SelectedItem = portSetup.TesterBaudRate;
+            comboTesterBits.SelectedItem = portSetup.TesterBits.ToString();
+            comboTesterParity.SelectedItem = portSetup.TesterParity.ToString();
+            comboTesterStop.SelectedIndex = (int)portSetup.TesterStopBit;
+            comboTesterFlow.SelectedIndex = (int)portSetup.TesterFlow;
+            comboDUTBaud.SelectedItem = portSetup.DUTBaudRate;
+            comboDUTBits.SelectedItem = portSetup.DUTBits.ToString();
+            comboDUTParity.SelectedItem = portSetup.DUTParity.ToString();
+            comboDUTStop.SelectedIndex = (int)portSetup.DUTStopBit;
+            comboDUTFlow.SelectedIndex = (int)portSetup.DUTFlow;
         }
 
         private void comboTesterPort_SelectionChanged(object sender, SelectionChangedEventArgs e)

@@ -130,7 +130,7 @@ namespace WpfBlePerTesterApp
             Tp.isStartTest = false;
 
             lastExecutedCommand = CBT32_SCPI_ID.NONE;
-            OpenPort.Content = Properties.Resources.OpenPortButtton_Open;
+            OpenPort.Content = PortSetup.isTesterOpen ? Properties.Resources.ClosePortButton_Close : Properties.Resources.OpenPortButtton_Open;
 
             this.BREDR_PER_Test_Command_Sequences = new BackgroundWorker();
             this.BREDR_PER_Test_Command_Sequences.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BREDR_PER_Test_Command_Sequences_RunWorkerCompleted);

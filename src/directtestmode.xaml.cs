@@ -89,7 +89,7 @@ namespace WpfBlePerTesterApp
             tp.isStartTest = false;
             lastExecutedCommand = CBT32_SCPI_ID.NONE;
 
-            OpenPort.Content = Properties.Resources.OpenPortButtton_Open;
+            OpenPort.Content = portSetup.isTesterOpen ? Properties.Resources.ClosePortButton_Close : Properties.Resources.OpenPortButtton_Open;
             DisplayFilterBt.Content = Properties.Resources.DisplayFilterRes;
 
             timer = new System.Windows.Threading.DispatcherTimer();

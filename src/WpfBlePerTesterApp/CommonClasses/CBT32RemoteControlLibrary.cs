@@ -50,7 +50,9 @@ namespace WpfBlePerTesterApp.CommonClasses
             serialPort.ErrorReceived +=new SerialErrorReceivedEventHandler(SerialPort_ErrorReceived);
             serialPort.PinChanged +=new SerialPinChangedEventHandler(SerialPort_PinChanged);
 
-            // Read Properties in serialPortProperties
+            // Read Properties in serialPortProperties; an open port (connected on the Interface page) keeps its settings
+            if (serialPort.IsOpen)
+                return;
             if(!string.IsNullOrEmpty(portProperty.TesterPort))
                 serialPort.PortName = portProperty.TesterPort;
             serialPort.BaudRate = Convert.ToInt32(portProperty.TesterBaudRate);
