@@ -1411,6 +1411,7 @@ namespace WpfBlePerTesterApp
         }
 
         string previousAdd = "";
+        string queuedAdd = ""; //last adv. address queued from the box
         bool illegalAddress = false;
 
         private void TextBox_PreviewTextInput(object sender, TextCompositionEventArgs e)
@@ -1465,8 +1466,9 @@ namespace WpfBlePerTesterApp
             {
                 MessageBox.Show("Length of Adv. Address must be 12", Properties.Resources.AppName, MessageBoxButton.OK, MessageBoxImage.Warning);
             }
-            else if ((portSetup.isTesterOpen == true) && (isCBT32WorkerBusy(false) == false))
+            else if ((portSetup.isTesterOpen == true) && (isCBT32WorkerBusy(false) == false) && (((TextBox)sender).Text != queuedAdd))
             {
+                queuedAdd = ((TextBox)sender).Text;
                 perCommandList.Clear();
                 CBT32_COMMAND cfgCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_RXQ_RQG_ADAD_REQ, ((TextBox)sender).Text, "", "");
                 perCommandList.Add(cfgCmd);
