@@ -1343,6 +1343,10 @@ namespace WpfBlePerTesterApp
         private void showInquiryDialog(string title, string content)
         {
             inquiryBusyDialog = new myCustomDialog(Application.Current.MainWindow, this);
+            inquiryBusyDialog.OkBt.Content = Properties.Resources.Stop;
+            inquiryBusyDialog.DialogCaption = Properties.Resources.InquiryCaption;
+            inquiryBusyDialog.DialogTitle = Properties.Resources.InquiringDescription;
+            inquiryBusyDialog.DialogContent = Properties.Resources.InquiryStopDescription;
             inquiryBusyDialog.setScaleDebutDialog();
             inquiryBusyDialog.callapsePagingDeviceListBox();
             inquiryBusyDialog.ShowDialog();

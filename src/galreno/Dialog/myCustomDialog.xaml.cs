@@ -12,7 +12,7 @@ using WpfBlePerTesterApp.CommonClasses;
 
 namespace WpfBlePerTesterApp
 {
-    public partial class myCustomDialog : System.Windows.Window, System.Windows.Markup.IComponentConnector
+    public partial class myCustomDialog : System.Windows.Window, System.Windows.Markup.IComponentConnector, System.ComponentModel.INotifyPropertyChanged
     {
         private BREDRTestMode testModePage;
         private DirectTestMode DirectTestModePage;
@@ -41,7 +41,7 @@ namespace WpfBlePerTesterApp
         /// <summary>
         /// used data bind
         /// </summary>
-        private event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         protected virtual void RaisePropertyChanged(string propertyName)
         {
             if (this.GetType().GetProperty(propertyName) == null)
