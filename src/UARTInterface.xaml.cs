@@ -296,16 +296,16 @@ namespace WpfBlePerTesterApp
             {
                 if(portSetup.TesterPort.Equals(portSetup.DUTPort))
                     System.Windows.MessageBox.Show("DUT and Tester can't use same COM port" , "BLE PER Tester Center - IXRITOR",  System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                TesterSerialPort.PortName = portSetup.TesterPort;
-                TesterSerialPort.BaudRate = Convert.ToInt32(portSetup.TesterBaudRate);
-                TesterSerialPort.DataBits = portSetup.TesterBits;
-                TesterSerialPort.Parity = portSetup.TesterParity;
-                TesterSerialPort.StopBits = portSetup.TesterStopBit;
-                TesterSerialPort.Handshake = portSetup.TesterFlow;
-                TesterSerialPort.ReadTimeout = 200;
-                TesterSerialPort.WriteTimeout = 50;
                 try
                 {
+                    TesterSerialPort.PortName = portSetup.TesterPort;
+                    TesterSerialPort.BaudRate = Convert.ToInt32(portSetup.TesterBaudRate);
+                    TesterSerialPort.DataBits = portSetup.TesterBits;
+                    TesterSerialPort.Parity = portSetup.TesterParity;
+                    TesterSerialPort.StopBits = portSetup.TesterStopBit;
+                    TesterSerialPort.Handshake = portSetup.TesterFlow;
+                    TesterSerialPort.ReadTimeout = 200;
+                    TesterSerialPort.WriteTimeout = 50;
                     TesterSerialPort.Open();
 
                 }
@@ -328,16 +328,16 @@ namespace WpfBlePerTesterApp
             {
                 if (portSetup.DUTPort.Equals(portSetup.TesterPort))
                     System.Windows.MessageBox.Show("DUT and Tester can't use same COM port", "BLE PER Tester Center - IXRITOR", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
-                DUTSerialPort.PortName = portSetup.DUTPort;
-                DUTSerialPort.BaudRate = Convert.ToInt32(portSetup.DUTBaudRate);
-                DUTSerialPort.DataBits = portSetup.DUTBits;
-                DUTSerialPort.Parity = portSetup.DUTParity;
-                DUTSerialPort.StopBits = portSetup.DUTStopBit;
-                DUTSerialPort.Handshake = portSetup.DUTFlow;
-                DUTSerialPort.ReadTimeout = 200;
-                DUTSerialPort.WriteTimeout = 50;
                 try
                 {
+                    DUTSerialPort.PortName = portSetup.DUTPort;
+                    DUTSerialPort.BaudRate = Convert.ToInt32(portSetup.DUTBaudRate);
+                    DUTSerialPort.DataBits = portSetup.DUTBits;
+                    DUTSerialPort.Parity = portSetup.DUTParity;
+                    DUTSerialPort.StopBits = portSetup.DUTStopBit;
+                    DUTSerialPort.Handshake = portSetup.DUTFlow;
+                    DUTSerialPort.ReadTimeout = 200;
+                    DUTSerialPort.WriteTimeout = 50;
                     DUTSerialPort.Open();
                 }
                 catch (Exception exp)

@@ -446,7 +446,7 @@ namespace WpfBlePerTesterApp.CommonClasses
             if (index < 0)
                 return Handshake.None;
             XmlNode node = nodeList.Item(index);
-            return Enum.GetName(typeof(Handshake), index);
+            return Enum.Parse(typeof(Handshake), node.InnerText);
         }
     }
 
