@@ -122,7 +122,7 @@ namespace WpfBlePerTesterApp
             ((MainWindow)Application.Current.MainWindow).myCustomedDoWorkBusy = false;
 
 
-            if (connectToCBT32 == false)
+            if ((connectToCBT32 == false) && (portSetup.isTesterOpen == true))
             {
                 this.Dispatcher.BeginInvoke(new delegateMessageBoxNoParameter(virtuallyClickOpenPort));
             }
@@ -750,11 +750,11 @@ namespace WpfBlePerTesterApp
             int result;
             if (splitedStrings.Length > 1)
             {
-                result = (int)((Convert.ToDouble(splitedStrings[0]) * Math.Pow(10, Convert.ToDouble(splitedStrings[1]))));
+                result = (int)((Convert.ToDouble(splitedStrings[0], System.Globalization.CultureInfo.InvariantCulture) * Math.Pow(10, Convert.ToDouble(splitedStrings[1], System.Globalization.CultureInfo.InvariantCulture))));
             }
             else
             {
-                result = (int)(Convert.ToDouble(splitedStrings[0]));
+                result = (int)(Convert.ToDouble(splitedStrings[0], System.Globalization.CultureInfo.InvariantCulture));
             }
 
             return result;
@@ -991,6 +991,7 @@ namespace WpfBlePerTesterApp
         private void page_Unloaded(object sender, RoutedEventArgs e)
         {
             this.CBT32.removePortDelegate();
+            FlowListboxContent.CollectionChanged -= FlowListboxContent_CollectionChanged;
 
             bool isLoaded = (bool)Application.Current.Properties["DTMPageInitialization"];
             isLoaded = false;
@@ -1020,6 +1021,7 @@ namespace WpfBlePerTesterApp
 
         private void saveFlowBt_Click(object sender, RoutedEventArgs e)
         {
+            if ((portSetup.isTesterOpen == false) || isCBT32WorkerBusy(true)) return;
             perCommandList.Clear();
             CBT32_COMMAND cfgCmd = new CBT32_COMMAND(CBT32_SCPI_ID.CONF_RXQ_RQG_FREQ_QUERY, "", "", "");
             perCommandList.Add(cfgCmd);
@@ -1403,7 +1405,10 @@ namespace WpfBlePerTesterApp
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
             if (illegalAddress)
+            {
+                illegalAddress = false;
                 ((TextBox)sender).Text = previousAdd;
+            }
             else
                 ((TextBox)sender).Text = ((TextBox)sender).Text.ToUpper();
 

@@ -22,6 +22,15 @@ namespace WpfBlePerTesterApp.Tests
         }
 
         [Fact]
+        public void DefaultGeneratorFrequencyIsInTheBandInMegahertz()
+        {
+            TestModeParameters tp = new TestModeParameters();
+
+            Assert.Equal(FREQUENCY_UNIT.MHZ, tp.BLE_RXQ_RFFreqUnit);
+            Assert.InRange(tp.BLE_RXQ_RFFrequency, 2402, 2480);
+        }
+
+        [Fact]
         public void FlowItemLabelsTheDirectionAndTheIssuer()
         {
             DTMFlowItem sent = new DTMFlowItem("t", ISSUER_ID.TESTER, MESSAGE_DIRECTION.INITIATING, "*IDN? ");

@@ -1146,7 +1146,7 @@ namespace WpfBlePerTesterApp.CommonClasses
             calculatedPER = 0.0;
 
             _BLE_RXQ_RFLevel = -50;
-            _BLE_RXQ_RFFreqUnit = FREQUENCY_UNIT.HZ;
+            _BLE_RXQ_RFFreqUnit = FREQUENCY_UNIT.MHZ;
             _BLE_RXQ_RFFrequency = 2412;
             _BLE_RXQ_PacketType = PACKET_TYPE.ADIP;
             _BLE_RXQ_PayloadPattern = PAYLOAD_PATTERN.ALL0;
