@@ -152,7 +152,7 @@ namespace WpfBlePerTesterApp
             Tp.isStartTest = BREDR_GENERIC_Command_Execution.IsBusy;
             PortSetup.isTesterPortBusy = BREDR_GENERIC_Command_Execution.IsBusy;
             ((MainWindow)(Application.Current.MainWindow)).myCustomDoWorkBusy = false;
-            if (!connectToCBT32)
+            if (!connectToCBT32 && PortSetup.isTesterOpen)
             {
                 this.Dispatcher.BeginInvoke(new delegateMessageBoxNoParameter(virtuallyClickOpenPort), null);
             }
@@ -284,7 +284,7 @@ namespace WpfBlePerTesterApp
                 }
                 else if (percmd.Id == CBT32_SCPI_ID.CONF_SSIG_TMOD_LBT_PTYP_QUERY)
                 {
-                    while (isCBT32Busy && TesterTimeout)
+                    while (isCBT32Busy && !TesterTimeout)
                     {
                         Thread.Sleep(2);
                     }
@@ -417,6 +417,7 @@ namespace WpfBlePerTesterApp
                                 this.Dispatcher.BeginInvoke(new delegateToUIThread(passTesterTransmitBytes), CBT32_SCPI.CBT32_SCPI_ARRAY[(int)lastExecutedCommand]);
                                 break;
                             case Paging_State.ERROR:
+                                isShutDown = true;
                                 break;
                             case Paging_State.SELECT:
                                 if (pagingDeviceAddress != null)
@@ -615,7 +616,7 @@ namespace WpfBlePerTesterApp
             PortSetup.isTesterPortBusy = BREDR_PER_Test_Command_Sequences.IsBusy;
             ((MainWindow)(Application.Current.MainWindow)).myCustomDoWorkBusy2 = false;
            
-            if (!connectToCBT32)
+            if (!connectToCBT32 && PortSetup.isTesterOpen)
             {
                 this.Dispatcher.BeginInvoke(new delegateMessageBoxNoParameter(virtuallyClickOpenPort), null);
             }
@@ -757,11 +758,11 @@ namespace WpfBlePerTesterApp
             {
                 if (sString.Length > 1)
                 {
-                    retVal = (int)(Convert.ToDouble(sString[0]) * (Math.Pow(10, Convert.ToDouble(sString[1]))));
+                    retVal = (int)(Convert.ToDouble(sString[0], System.Globalization.CultureInfo.InvariantCulture) * (Math.Pow(10, Convert.ToDouble(sString[1], System.Globalization.CultureInfo.InvariantCulture))));
                 }
                 else
                 {
-                    retVal = (int)(Convert.ToDouble(sString[0]));
+                    retVal = (int)(Convert.ToDouble(sString[0], System.Globalization.CultureInfo.InvariantCulture));
 
                 }
             }
@@ -781,11 +782,11 @@ namespace WpfBlePerTesterApp
             {
                 if (sString.Length > 1)
                 {
-                    retVal = (Convert.ToDouble(sString[0]) * (Math.Pow(10, Convert.ToDouble(sString[1]))));
+                    retVal = (Convert.ToDouble(sString[0], System.Globalization.CultureInfo.InvariantCulture) * (Math.Pow(10, Convert.ToDouble(sString[1], System.Globalization.CultureInfo.InvariantCulture))));
                 }
                 else
                 {
-                    retVal = (Convert.ToDouble(sString[0]));
+                    retVal = (Convert.ToDouble(sString[0], System.Globalization.CultureInfo.InvariantCulture));
 
                 }
             }
@@ -1176,13 +1177,13 @@ namespace WpfBlePerTesterApp
             }
         }
 
-        private bool isCBT32WorkerBusy(bool showMessageBox)
+        public bool isCBT32WorkerBusy(bool showMessageBox)
         {
             bool busy = false;
             bool busy2 = false;
             busy = ((MainWindow)(Application.Current.MainWindow)).myCustomDoWorkBusy;
             busy2 = ((MainWindow)(Application.Current.MainWindow)).myCustomDoWorkBusy2;
-            if (busy && busy2 && showMessageBox)
+            if ((busy || busy2) && showMessageBox)
             {
                 MessageBox.Show(Properties.Resources.CBTBusy, Properties.Resources.AppName, MessageBoxButton.OK, MessageBoxImage.Information);
             };
@@ -1664,6 +1665,7 @@ namespace WpfBlePerTesterApp
         private void page_Unloaded(object sender, RoutedEventArgs e)
         {
             CBT32.removePortDelegate();
+            FlowListboxContent.CollectionChanged -= FlowListboxContent_CollectionChanged;
 
 
             Tp.CBT32Func_BR = CBT32_FUnctions.Text;
@@ -1937,7 +1939,7 @@ namespace WpfBlePerTesterApp
             if (Tp.isStartTest == false)
             {
                 createStopInquiryCommand();
-                this.BREDR_PER_Test_Command_Sequences.RunWorkerAsync(this);
+                this.BREDR_GENERIC_Command_Execution.RunWorkerAsync(this);
                 ((System.Windows.Threading.DispatcherTimer)sender).Stop();
             }
         }

@@ -55,7 +55,7 @@ namespace WpfBlePerTesterApp
 
         private void RXQMasterPowerLevelSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (BRTestModePage.PortSetup.isTesterOpen)
+            if (BRTestModePage.PortSetup.isTesterOpen && !BRTestModePage.isCBT32WorkerBusy(false))
             {
                 Slider slider = (Slider)sender;
 
@@ -69,7 +69,7 @@ namespace WpfBlePerTesterApp
 
         private void RXQMasterSupervisionTimeSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (BRTestModePage.PortSetup.isTesterOpen)
+            if (BRTestModePage.PortSetup.isTesterOpen && !BRTestModePage.isCBT32WorkerBusy(false))
             {
                 Slider slider = (Slider)sender;
 
@@ -83,7 +83,7 @@ namespace WpfBlePerTesterApp
 
         private void RXQMasterTxPacketsSlider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            if (BRTestModePage.PortSetup.isTesterOpen)
+            if (BRTestModePage.PortSetup.isTesterOpen && !BRTestModePage.isCBT32WorkerBusy(false))
             {
                 Slider slider = (Slider)sender;
 
