@@ -17,7 +17,7 @@ namespace WpfBlePerTesterApp.CommonClasses
 			get { return _name; }
 			set
 			{
-                if (_name.Equals(value))
+                if (string.Equals(_name, value))
                     return;
                 _name = value;
 				RaisePropertyChanged(funcName);

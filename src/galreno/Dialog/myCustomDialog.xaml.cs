@@ -580,6 +580,11 @@ namespace WpfBlePerTesterApp
 
         private void window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            if (autoDismissTimer != null)
+            {
+                autoDismissTimer.Stop();
+                countdownTimer.Stop();
+            }
         }
 
         private void window_Loaded(object sender, RoutedEventArgs e)
