@@ -114,14 +114,14 @@ namespace WpfBlePerTesterApp
 
             /*---Clear flowboard contents----*/
             FlowListboxContent.Clear();
-            Tp = ((TestModeParameters)Application.Current.Properties["testParameters"]);
-            Tp_BREDR = ((TestModeRXQParameters)Application.Current.Properties["testBREDRParameters"]);
+            Tp = ((TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key]);
+            Tp_BREDR = ((TestModeRXQParameters)Application.Current.Properties[App.Test_BREDR_Parameters_Key]);
 
             this.page.DataContext = Tp;
            
-            this.testerPort = (SerialPort)Application.Current.Properties["testerSerialPort"];
-            this.DUTPort = (SerialPort)Application.Current.Properties["DUTSerialPort"];
-            PortSetup = (SerialPortSetup)Application.Current.Properties["SerialConfiguration"];
+            this.testerPort = (SerialPort)Application.Current.Properties[App.Test_Serial_Port_Key];
+            this.DUTPort = (SerialPort)Application.Current.Properties[App.DUT_Serial_Port_Key];
+            PortSetup = (SerialPortSetup)Application.Current.Properties[App.Serial_Port_Configuration_Key];
             CBT32 = new CBT32RemoteControlLibrary(this.testerPort, PortSetup);
             CBT32.receiveDataMethod += new CBT32RemoteControlLibrary.deliverRecievedDataDelegate(passTesterReceivedBytes);
             CBT32.receiveErrorMethod += new CBT32RemoteControlLibrary.deliverRecievedErrorDelegate(showTesterReceivedErrorDialog);
@@ -530,7 +530,7 @@ namespace WpfBlePerTesterApp
                                 break;
                             case RXQ_SubState.S2:
                                 lastExecutedCommand = CBT32_SCPI_ID.INIT_RXQ_BER_REQ;
-                                Tp = (TestModeParameters)Application.Current.Properties["testParameters"];
+                                Tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
                                 fetchBERCount = 0;
                                 resetMeasureResult();
                                 errMsg = CBT32.executeCBT32Command(lastExecutedCommand, "", "", "");
@@ -1848,7 +1848,7 @@ namespace WpfBlePerTesterApp
 
                 this.BREDR_GENERIC_Command_Execution.RunWorkerAsync(this);
             }
-            Tp = ((TestModeParameters)Application.Current.Properties["testParameters"]);
+            Tp = ((TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key]);
         }
 
         private void ComboBox_SelectionChanged_1(object sender, SelectionChangedEventArgs e)

@@ -73,12 +73,12 @@ namespace WpfBlePerTesterApp
             FlowListboxContent.CollectionChanged += FlowListboxContent_CollectionChanged;
             FlowListboxContent.Clear();
 
-            tp = (TestModeParameters)Application.Current.Properties["testParameters"];
+            tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
             this.page.DataContext = tp;
 
-            testerPort = (SerialPort)Application.Current.Properties["testerSerialPort"];
-            DUTPort = (SerialPort)Application.Current.Properties["DUTSerialPort"];
-            portSetup = (SerialPortSetup)Application.Current.Properties["SerialConfiguration"];
+            testerPort = (SerialPort)Application.Current.Properties[App.Test_Serial_Port_Key];
+            DUTPort = (SerialPort)Application.Current.Properties[App.DUT_Serial_Port_Key];
+            portSetup = (SerialPortSetup)Application.Current.Properties[App.Serial_Port_Configuration_Key];
 
             CBT32 = new CBT32RemoteControlLibrary(testerPort, portSetup);
             CBT32.receiveDataMethod += new CBT32RemoteControlLibrary.deliverRecievedDataDelegate(passTesterReceivedBytes);
@@ -143,7 +143,6 @@ namespace WpfBlePerTesterApp
 
             tp.isStartTest = BLE_PER_Test_Command_Sequences.IsBusy;
             portSetup.isTesterPortBusy = BLE_PER_Test_Command_Sequences.IsBusy;
-            int num = _this.perCommandList.Count;
             CBT32RemoteControlLibrary workerCBT32 = _this.CBT32;
 
             foreach (CBT32_COMMAND perCommand in _this.perCommandList)
@@ -297,7 +296,6 @@ namespace WpfBlePerTesterApp
 
         private bool checkTimeout(CBT32_COMMAND cmd)
         {
-            bool retVal;
             if (TesterTimeout)
             {
 
@@ -305,16 +303,16 @@ namespace WpfBlePerTesterApp
 
                 if (MessageBox.Show(cmd.Id.ToString() + Properties.Resources.RequestTimeOut, Properties.Resources.AppName, MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.No)
                 {
-                    return retVal = true;
+                    return true;
                 }
                 else
                 {
-                    return retVal = false;
+                    return false;
                 }
             }
             else
             {
-                return retVal = false;
+                return false;
             }
         }
 
@@ -324,7 +322,7 @@ namespace WpfBlePerTesterApp
             perCommandList.Clear();
 
             CBT32_COMMAND cfgCmd = new CBT32_COMMAND(CBT32_SCPI_ID.INIT_RXQ_PER_REQ, "", "", "");
-            perCommandList.Add(cfgCmd); ;
+            perCommandList.Add(cfgCmd);
 
             cfgCmd = new CBT32_COMMAND(CBT32_SCPI_ID.SIGN_STAT_QUERY, "", "", "");
             perCommandList.Add(cfgCmd);
@@ -408,8 +406,8 @@ namespace WpfBlePerTesterApp
 
         private void txPktIntervalSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            TestModeParameters tp = (TestModeParameters)Application.Current.Properties["testParameters"];
-            bool isLoaded = (bool)Application.Current.Properties["DTMPageInitialization"];
+            TestModeParameters tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
+            bool isLoaded = (bool)Application.Current.Properties[App.Direct_Test_Mode_Initial];
 
             if (isLoaded)
             {
@@ -427,15 +425,13 @@ namespace WpfBlePerTesterApp
 
         private void page_Initialized(object sender, EventArgs e)
         {
-            bool isLoaded = (bool)Application.Current.Properties["DTMPageInitialization"];
-            isLoaded = true;
-            Application.Current.Properties["DTMPageInitialization"] = isLoaded;
+            Application.Current.Properties[App.Direct_Test_Mode_Initial] = true;
         }
 
         private void txPktCountSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            bool isLoaded = (bool)Application.Current.Properties["DTMPageInitialization"];
-            TestModeParameters tp = (TestModeParameters)Application.Current.Properties["testParameters"];
+            bool isLoaded = (bool)Application.Current.Properties[App.Direct_Test_Mode_Initial];
+            TestModeParameters tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
             if (isLoaded)
             {
                 tp.txPacketCount = (int)((Slider)sender).Value;
@@ -444,8 +440,8 @@ namespace WpfBlePerTesterApp
 
         private void txPERLimitSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            bool isLoaded = (bool)Application.Current.Properties["DTMPageInitialization"];
-            TestModeParameters tp = (TestModeParameters)Application.Current.Properties["testParameters"];
+            bool isLoaded = (bool)Application.Current.Properties[App.Direct_Test_Mode_Initial];
+            TestModeParameters tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
             if (isLoaded)
             {
                 tp.limitPER = (int)((Slider)sender).Value;
@@ -612,11 +608,11 @@ namespace WpfBlePerTesterApp
                 case CBT32_SCPI_ID.READ_STATUS_BYTE_QUERY:
 
 
-                    byte @sbyte;
-                    @sbyte = Convert.ToByte(this.receivedBuffer);
-                    if (@sbyte != 0)
+                    byte stb;
+                    stb = Convert.ToByte(this.receivedBuffer);
+                    if (stb != 0)
                     {
-                        formatReceivedDataToFlowView(Flow_Device.TESTER, "CBT32 Error! STB = " + @sbyte.ToString());
+                        formatReceivedDataToFlowView(Flow_Device.TESTER, "CBT32 Error! STB = " + stb.ToString());
                     }
 
                     break;
@@ -993,11 +989,9 @@ namespace WpfBlePerTesterApp
             this.CBT32.removePortDelegate();
             FlowListboxContent.CollectionChanged -= FlowListboxContent_CollectionChanged;
 
-            bool isLoaded = (bool)Application.Current.Properties["DTMPageInitialization"];
-            isLoaded = false;
-            Application.Current.Properties["DTMPageInitialization"] = isLoaded;
+            Application.Current.Properties[App.Direct_Test_Mode_Initial] = false;
 
-            TestModeParameters tp = (TestModeParameters)Application.Current.Properties["testParameters"];
+            TestModeParameters tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
             tp.DTMFlow = Flow.Text;
             tp.CBT32Func = this.CBT32_FUnctions.Text;
             tp.CBT32Info = this.CBT32_information.Text;
@@ -1329,7 +1323,7 @@ namespace WpfBlePerTesterApp
             if ((portSetup.isTesterOpen == true) && (isCBT32WorkerBusy(true) == false))
             {
                 Slider bleLevelSlider = (Slider)sender;
-                TestModeParameters tp = (TestModeParameters)Application.Current.Properties["testParameters"];
+                TestModeParameters tp = (TestModeParameters)Application.Current.Properties[App.Test_Parameters_Key];
 
                 perCommandList.Clear();
 
