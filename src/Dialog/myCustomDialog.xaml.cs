@@ -1,5 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
@@ -12,7 +11,7 @@ using WpfBlePerTesterApp.CommonClasses;
 
 namespace WpfBlePerTesterApp
 {
-    public partial class myCustomDialog : System.Windows.Window, System.Windows.Markup.IComponentConnector, System.ComponentModel.INotifyPropertyChanged
+    public partial class myCustomDialog : System.Windows.Window, System.ComponentModel.INotifyPropertyChanged
     {
         private BREDRTestMode testModePage;
         private DirectTestMode DirectTestModePage;
